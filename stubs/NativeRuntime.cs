@@ -25,26 +25,28 @@ internal static unsafe class NativeRuntime
 {
 	private const string Domain = "ST.StateMachines.Domain.dll";
 
+	private const string DomainNamespace = "ST.StateMachines.Domain";
+
 	private static readonly Dictionary<string, IntPtr> Classes = [];
 
 	private static readonly IntPtr Boolean = Define("mscorlib.dll", "System", "Boolean", "m_value");
 
 	static NativeRuntime()
 	{
-		IntPtr endStateDeterminant = Define(Domain, "ST.StateMachines.Domain", "EndStateDeterminant");
-		IntPtr nextStateDeterminant = Define(Domain, "ST.StateMachines.Domain", "INextStateDeterminant");
-		IntPtr node = Define(Domain, "ST.StateMachines.Domain", "INode");
-		IntPtr nullNode = Define(Domain, "ST.StateMachines.Domain", "NullNode");
-		IntPtr state = Define(Domain, "ST.StateMachines.Domain", "State", "Node", "NextStateDeterminant");
-		IntPtr machine = Define(Domain, "ST.StateMachines.Domain", "StateMachine", "_currentState", "_entryNode");
+		IntPtr endStateDeterminant = Define(Domain, DomainNamespace, "EndStateDeterminant");
+		IntPtr nextStateDeterminant = Define(Domain, DomainNamespace, "INextStateDeterminant");
+		IntPtr node = Define(Domain, DomainNamespace, "INode");
+		IntPtr nullNode = Define(Domain, DomainNamespace, "NullNode");
+		IntPtr state = Define(Domain, DomainNamespace, "State", "Node", "NextStateDeterminant");
+		IntPtr machine = Define(Domain, DomainNamespace, "StateMachine", "_currentState", "_entryNode");
 		// No state follows the end.
 		Method(endStateDeterminant, 100663297, "ToNextState", (self, args) => IntPtr.Zero);
 		Method(endStateDeterminant, 100663298, ".ctor", (self, args) => IntPtr.Zero);
 		// Interface methods have no body: only an implementing class's method can run.
-		Method(nextStateDeterminant, 100663299, "ToNextState", null);
-		Method(node, 100663300, "Start", null);
-		Method(node, 100663301, "Evaluate", null);
-		Method(node, 100663302, "End", null);
+		IntPtr toNextState = Method(nextStateDeterminant, 100663299, "ToNextState", null);
+		IntPtr start = Method(node, 100663300, "Start", null);
+		IntPtr evaluate = Method(node, 100663301, "Evaluate", null);
+		IntPtr end = Method(node, 100663302, "End", null);
 		// A null node does nothing and is done at once.
 		Method(nullNode, 100663303, "Start", (self, args) => IntPtr.Zero);
 		Method(nullNode, 100663304, "Evaluate", (self, args) => Box(true));
@@ -65,7 +67,7 @@ internal static unsafe class NativeRuntime
 		{
 			IntPtr entry = *Field(self, "_entryNode");
 			*Field(self, "_currentState") = entry;
-			return Call(*Field(entry, "Node"), "Start", null);
+			return Call(*Field(entry, "Node"), start, null);
 		});
 		Method(machine, 100663310, "Update", (self, args) =>
 		{
@@ -73,21 +75,22 @@ internal static unsafe class NativeRuntime
 			if (current == IntPtr.Zero)
 				return Box(true);
 			IntPtr currentNode = *Field(current, "Node");
-			if (!*(bool*)object_unbox(Call(currentNode, "Evaluate", args)))
+			if (!*(bool*)object_unbox(Call(currentNode, evaluate, args)))
 				return Box(false);
-			Call(currentNode, "End", null);
-			IntPtr next = *Field(self, "_currentState") = Call(*Field(current, "NextStateDeterminant"), "ToNextState", null);
+			Call(currentNode, end, null);
+			IntPtr next = *Field(self, "_currentState") = Call(*Field(current, "NextStateDeterminant"), toNextState, null);
 			if (next == IntPtr.Zero)
 				return Box(true);
-			Call(*Field(next, "Node"), "Start", null);
+			Call(*Field(next, "Node"), start, null);
 			return Box(false);
 		});
 		Method(machine, 100663311, "End", (self, args) =>
 		{
 			IntPtr current = *Field(self, "_currentState");
 			if (current != IntPtr.Zero)
-				Call(*Field(current, "Node"), "End", null);
-			return *Field(self, "_currentState") = IntPtr.Zero;
+				Call(*Field(current, "Node"), end, null);
+			*Field(self, "_currentState") = IntPtr.Zero;
+			return IntPtr.Zero;
 		});
 	}
 
@@ -103,10 +106,10 @@ internal static unsafe class NativeRuntime
 		return klass;
 	}
 
-	private static void Method(IntPtr klass, int token, string name, NativeBody body)
+	private static IntPtr Method(IntPtr klass, int token, string name, NativeBody body)
 	{
 		NativeClass target = Target<NativeClass>(klass);
-		target.Tokens[token] = target.Methods[name] = Handle(new NativeMethod(name, body));
+		return target.Tokens[token] = target.Methods[name] = Handle(new NativeMethod(name, body));
 	}
 
 	/// <summary>
@@ -130,10 +133,10 @@ internal static unsafe class NativeRuntime
 	}
 
 	/// <summary>
-	/// A call made inside a native body: looked up on the object's own class, and a native exception
-	/// passes on to the caller.
+	/// A call made inside a native body: the interface method is looked up on the object's own class,
+	/// and a native exception passes on to the caller.
 	/// </summary>
-	private static IntPtr Call(IntPtr obj, string name, IntPtr* args) => Invoke(ClassOf(obj).Methods[name], obj, args);
+	private static IntPtr Call(IntPtr obj, IntPtr method, IntPtr* args) => Invoke(object_get_virtual_method(obj, method), obj, args);
 
 	public static IntPtr class_from_name(string image, string namespaze, string name) => Classes.GetValueOrDefault($"{image}/{namespaze}.{name}");
 
