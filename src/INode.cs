@@ -35,6 +35,17 @@ public class INode : Il2CppObjectBase
 	}
 
 	[CallerCount(0)]
+	public unsafe virtual bool Evaluate(float deltaTime)
+	{
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr ptr = default(IntPtr);
+		IntPtr* intPtr = stackalloc IntPtr[1] { (IntPtr)(&deltaTime) };
+		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Evaluate_Public_Abstract_Virtual_New_Boolean_Single_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref ptr);
+		Il2CppException.RaiseExceptionIfNecessary(ptr);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(ptr2);
+	}
+
+	[CallerCount(0)]
 	public unsafe virtual void End()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);

@@ -90,6 +90,18 @@ namespace ST.StateMachines.Domain
 
 		[CachedScanResults(RefRangeStart = 5179, RefRangeEnd = 16597, XrefRangeStart = 5179, XrefRangeEnd = 16597, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		[CallerCount(11418)]
+		public virtual unsafe bool Evaluate(float deltaTime)
+		{
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr obj = default(IntPtr);
+			IntPtr* ptr = stackalloc IntPtr[1] { (IntPtr)(&deltaTime) };
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Evaluate_Public_Virtual_Final_New_Boolean_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref obj);
+			Il2CppException.RaiseExceptionIfNecessary(obj);
+			return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr);
+		}
+
+		[CachedScanResults(RefRangeStart = 5179, RefRangeEnd = 16597, XrefRangeStart = 5179, XrefRangeEnd = 16597, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
+		[CallerCount(11418)]
 		public virtual unsafe void End()
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);

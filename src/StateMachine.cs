@@ -98,6 +98,18 @@ public class StateMachine : Il2CppSystem.Object
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 	}
 
+	[CallerCount(0)]
+	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 908419, XrefRangeEnd = 908433, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
+	public unsafe bool Update(float deltaTime)
+	{
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		IntPtr ptr = default(IntPtr);
+		IntPtr* intPtr = stackalloc IntPtr[1] { (IntPtr)(&deltaTime) };
+		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Update_Public_Boolean_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref ptr);
+		Il2CppException.RaiseExceptionIfNecessary(ptr);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(ptr2);
+	}
+
 	/// <summary>
 	/// Invoked directly like Start, and any native exception surfaces as a managed throw.
 	/// </summary>

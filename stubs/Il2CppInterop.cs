@@ -80,6 +80,8 @@ namespace Il2CppInterop.Runtime
 
 		public static IntPtr il2cpp_object_new(IntPtr klass) => NativeRuntime.object_new(klass);
 
+		public static IntPtr il2cpp_object_unbox(IntPtr obj) => NativeRuntime.object_unbox(obj);
+
 		public static uint il2cpp_field_get_offset(IntPtr field) => NativeRuntime.field_get_offset(field);
 
 		public static void il2cpp_gc_wbarrier_set_field(IntPtr obj, IntPtr targetAddress, IntPtr gcObj) => NativeRuntime.gc_wbarrier_set_field(obj, targetAddress, gcObj);

@@ -23,6 +23,14 @@ public class ProxyTests
 	}
 
 	[Fact]
+	public void NullNodeEvaluatesAsDone()
+	{
+		NullNode node = new();
+		Assert.True(node.Evaluate(0.1f));
+		Assert.True(NodeOf(node).Evaluate(0.1f));
+	}
+
+	[Fact]
 	public void EndStateDeterminantHasNoNextState()
 	{
 		Assert.Null(new EndStateDeterminant().ToNextState());
@@ -72,6 +80,21 @@ public class ProxyTests
 	}
 
 	[Fact]
+	public void StateMachineUpdatesToItsEnd()
+	{
+		StateMachine machine = new(NewState());
+		machine.Start();
+		Assert.True(machine.Update(0.1f));
+		Assert.Null(machine._currentState);
+	}
+
+	[Fact]
+	public void UpdateWithNoCurrentStateIsDone()
+	{
+		Assert.True(new StateMachine(NewState()).Update(0.1f));
+	}
+
+	[Fact]
 	public void WrapperOverAnExistingObjectReadsTheSameFields()
 	{
 		State entry = NewState();
@@ -87,6 +110,9 @@ public class ProxyTests
 		Assert.Throws<NullReferenceException>(() => new State(IntPtr.Zero).Node);
 		Assert.Throws<NullReferenceException>(() => new INode(IntPtr.Zero).Start());
 		Assert.Throws<NullReferenceException>(() => new StateMachine(IntPtr.Zero).End());
+		Assert.Throws<NullReferenceException>(() => new StateMachine(IntPtr.Zero).Update(0.1f));
+		Assert.Throws<NullReferenceException>(() => new INode(IntPtr.Zero).Evaluate(0.1f));
+		Assert.Throws<NullReferenceException>(() => new NullNode(IntPtr.Zero).Evaluate(0.1f));
 		Il2CppException error = Assert.Throws<Il2CppException>(() => new StateMachine((State)null).Start());
 		Assert.Contains("System.NullReferenceException", error.Message);
 	}
