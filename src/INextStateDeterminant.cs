@@ -23,10 +23,9 @@ public class INextStateDeterminant : Il2CppObjectBase
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr ptr = default(IntPtr);
-		IntPtr* intPtr3 = default(IntPtr*);
 		// The virtual slot is resolved per call against this object's own class, and the argument
 		// block is null because the method takes no parameters.
-		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ToNextState_Public_Abstract_Virtual_New_State_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr3, ref ptr);
+		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ToNextState_Public_Abstract_Virtual_New_State_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 		IntPtr intPtr = ptr2;
 		// A zero native result becomes null, not a proxy around address zero.

@@ -27,8 +27,7 @@ public class INode : Il2CppObjectBase
 		// Throws on a proxy with no native object before anything is invoked.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr ptr = default(IntPtr);
-		IntPtr* intPtr = default(IntPtr*);
-		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Start_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref ptr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Start_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref ptr);
 		// A native exception is rethrown here as a managed one, so code after a failed step never
 		// runs as if it had succeeded.
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
@@ -50,8 +49,7 @@ public class INode : Il2CppObjectBase
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr ptr = default(IntPtr);
-		IntPtr* intPtr = default(IntPtr*);
-		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_End_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref ptr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_End_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 	}
 

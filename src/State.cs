@@ -71,7 +71,7 @@ public class State : Il2CppSystem.Object
 		};
 		// The native object is already allocated by the chained constructor, so this call only
 		// runs the native constructor body on it.
-		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_INode_INextStateDeterminant_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref ptr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_INode_INextStateDeterminant_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 	}
 
