@@ -26,16 +26,15 @@ public class State : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Node));
-			IntPtr intPtr = *(IntPtr*)(void*)ptr;
-			return (!(intPtr == IntPtr.Zero)) ? new INode(intPtr) : null;
+			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Node));
+			return (intPtr != IntPtr.Zero) ? new INode(intPtr) : null;
 		}
 		set
 		{
 			// The write goes through the GC write barrier so the native collector sees the new
 			// reference; writing null stores a zero pointer.
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr pointer = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Node));
+			IntPtr pointer = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Node));
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, pointer, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
@@ -44,14 +43,13 @@ public class State : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NextStateDeterminant));
-			IntPtr intPtr = *(IntPtr*)(void*)ptr;
-			return (!(intPtr == IntPtr.Zero)) ? new INextStateDeterminant(intPtr) : null;
+			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NextStateDeterminant));
+			return (intPtr != IntPtr.Zero) ? new INextStateDeterminant(intPtr) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr pointer = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NextStateDeterminant));
+			IntPtr pointer = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_NextStateDeterminant));
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, pointer, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}

@@ -35,14 +35,13 @@ public class StateMachine : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__currentState));
-			IntPtr intPtr = *(IntPtr*)(void*)ptr;
-			return (!(intPtr == IntPtr.Zero)) ? new State(intPtr) : null;
+			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__currentState));
+			return (intPtr != IntPtr.Zero) ? new State(intPtr) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr pointer = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__currentState));
+			IntPtr pointer = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__currentState));
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, pointer, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
@@ -55,14 +54,13 @@ public class StateMachine : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__entryNode));
-			IntPtr intPtr = *(IntPtr*)(void*)ptr;
-			return (!(intPtr == IntPtr.Zero)) ? new State(intPtr) : null;
+			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__entryNode));
+			return (intPtr != IntPtr.Zero) ? new State(intPtr) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr pointer = (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__entryNode));
+			IntPtr pointer = (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__entryNode));
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, pointer, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
