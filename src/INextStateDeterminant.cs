@@ -27,9 +27,8 @@ public class INextStateDeterminant : Il2CppObjectBase
 		// block is null because the method takes no parameters.
 		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_ToNextState_Public_Abstract_Virtual_New_State_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
-		IntPtr intPtr = ptr2;
 		// A zero native result becomes null, not a proxy around address zero.
-		return (ptr2 == IntPtr.Zero) ? null : new State(intPtr);
+		return (ptr2 == IntPtr.Zero) ? null : new State(ptr2);
 	}
 
 	static INextStateDeterminant()
